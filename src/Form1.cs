@@ -168,10 +168,8 @@ namespace editor
 			{
 				if (cmd2.Length > 7)
 				{
-					// The file name is split off at the last backslash, so the argument is
-					// expected to be a Windows path.
-					int n = cmd2.LastIndexOf("\\");
-					filename = cmd2.Substring(n + 1); ;
+					// The file name is split off at the platform's own separators.
+					filename = Path.GetFileName(cmd2);
 					stopPlaying();
 					filepath = Path.GetDirectoryName(cmd2);
 					comboBox1.Items.Clear();
@@ -275,10 +273,10 @@ namespace editor
 			if (e.KeyCode == Keys.Down)
 				volDown();
 
-			if (e.KeyCode == Keys.Right)
+			if (e.KeyData == Keys.Right)
 				n5s();
 
-			if (e.KeyCode == Keys.Left)
+			if (e.KeyData == Keys.Left)
 				b5s();
 		}
 
@@ -329,7 +327,8 @@ namespace editor
 
 				foreach (FileInfo f in list)
 				{
-					comboBox1.Items.Add(f.Name);
+					// The path below the chosen folder, so an entry of a subfolder opens too.
+					comboBox1.Items.Add(f.FullName.Substring(filepath.Length).TrimStart(Path.DirectorySeparatorChar));
 				}
 				
 				if (comboBox1.Items.Count != 0)
