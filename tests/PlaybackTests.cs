@@ -1,0 +1,204 @@
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using editor;
+using Xunit;
+using static Player;
+
+public class PlaybackTests
+{
+	static void InRange(int low, int high, int actual) => Assert.InRange(actual, low, high);
+
+	[Fact]
+	public void OpenFileQueuesTheChosenFilesAndNextAndBackWrapAround()
+	{
+		Wav("q1.wav", 60); Wav("q2.wav", 60); Wav("q3.wav", 60);
+		Run(form => {
+			Open(form, "q1.wav", "q2.wav", "q3.wav");
+			Assert.Equal("q1.wav", form.Text);
+			Assert.Equal("playing", Status("mode"));
+			Press(form, Keys.B);
+			Assert.Equal("q3.wav", form.Text);
+			Press(form, Keys.N);
+			Assert.Equal("q1.wav", form.Text);
+			Press(form, Keys.N);
+			Assert.Equal("q2.wav", form.Text);
+			Assert.Equal("playing", Status("mode"));
+		});
+	}
+
+	[Fact]
+	public void OpenFolderPlaysItsMp3FilesSubfoldersIncluded()
+	{
+		// WAV data under .mp3 names: the stand-in reads the length from the data.
+		Wav("album/one.mp3", 60); Wav("album/disc/two.mp3", 60);
+		Run(form => {
+			OnDialog("DialogForm", d => {
+				((FolderBrowserDialog)Field(d, "owner")).SelectedPath = Path.Combine(Folder, "album");
+				Control<Button>(d, b => b.Text == "OK").PerformClick();
+			});
+			Click(form, "menuFolder");
+			Assert.Equal("one.mp3", form.Text);
+			Press(form, Keys.N);
+			Assert.Equal(Path.Combine("disc", "two.mp3"), form.Text);
+			Assert.Equal("playing", Status("mode"));
+		});
+	}
+
+	[Fact]
+	public void CommandLinePathIsPlayedFromTheStart()
+	{
+		string song = Wav("cli.wav", 60), program = Path.Combine(Folder, "program");
+		Directory.CreateDirectory(program);
+		foreach (string file in new[] { "editor.exe", "editor.exe.config", "libwinmm.so" })
+			File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), file), Path.Combine(program, file), true);
+		Process editor = Process.Start("mono", "\"" + Path.Combine(program, "editor.exe") + "\" \"" + song + "\"");
+		try {
+			string window = Xdotool("search --sync --name ^cli.wav$").Trim();
+			Thread(1000);
+			Xdotool("key --window " + window + " ctrl+q");
+			Assert.True(editor.WaitForExit(20000));
+		}
+		finally {
+			if (!editor.HasExited) editor.Kill();
+		}
+		var saved = ConfigurationManager.OpenExeConfiguration(Path.Combine(program, "editor.exe")).AppSettings.Settings;
+		Assert.Equal(Folder + "\\cli.wav", saved["file name"].Value);
+		Assert.InRange(int.Parse(saved["position time"].Value), 500, 10000);
+	}
+
+	static void Thread(int ms) => System.Threading.Thread.Sleep(ms);
+
+	static string Xdotool(string arguments)
+	{
+		var start = new ProcessStartInfo("timeout", "20 xdotool " + arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+		using (Process p = Process.Start(start)) {
+			string output = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			Assert.Equal(0, p.ExitCode);
+			return output;
+		}
+	}
+
+	[Fact]
+	public void PlayPausesAndResumesAndEscTellsTheMode()
+	{
+		Wav("pause.wav", 60);
+		string told = null;
+		Run(form => {
+			Open(form, "pause.wav");
+			Press(form, Keys.Space);
+			Assert.Equal("paused", Status("mode"));
+			int paused = Position;
+			Wait(300);
+			Assert.Equal(paused, Position);
+			OnDialog("MessageBoxForm", d => told = (string)Field(d, "msgbox_text"));
+			Press(form, Keys.Escape);
+			Assert.Equal("paused", told);
+			Click(form, "menuplay");
+			Assert.Equal("playing", Status("mode"));
+			Wait(300);
+			InRange(paused + 200, paused + 1000, Position);
+		});
+	}
+
+	[Fact]
+	public void PlayFromStartGoesBackToTheBeginning()
+	{
+		Wav("start.wav", 60);
+		Run(form => {
+			Open(form, "start.wav");
+			Press(form, Keys.Right);
+			Press(form, Keys.Right);
+			Click(form, "play0");
+			InRange(0, 500, Position);
+			Assert.Equal("playing", Status("mode"));
+		});
+	}
+
+	[Fact]
+	public void MinuteKeysMoveThereAndAMinutePastTheEndIsIgnored()
+	{
+		Wav("minutes.wav", 660);
+		Run(form => {
+			Open(form, "minutes.wav");
+			Press(form, Keys.D1);
+			InRange(600000, 600500, Position);
+			Press(form, Keys.D9);
+			InRange(600000, 601000, Position);
+			Assert.Equal("playing", Status("mode"));
+		});
+	}
+
+	[Fact]
+	public void SkipsMoveByTheirStepAndStopAtTheStart()
+	{
+		Wav("skips.wav", 660);
+		Run(form => {
+			Open(form, "skips.wav");
+			int start = Position;
+			Press(form, Keys.Right | Keys.Shift);
+			InRange(start + 300000, start + 300500, Position);
+			Press(form, Keys.Right | Keys.Control);
+			InRange(start + 360000, start + 360500, Position);
+			Press(form, Keys.Right);
+			InRange(start + 365000, start + 365500, Position);
+			Press(form, Keys.Left | Keys.Shift);
+			InRange(start + 65000, start + 65500, Position);
+			Press(form, Keys.Left | Keys.Control);
+			InRange(start + 5000, start + 5500, Position);
+			Click(form, "back5s");
+			InRange(0, 500, Position);
+			Press(form, Keys.Left);
+			InRange(0, 500, Position);
+		});
+	}
+
+	[Fact]
+	public void SpeedAndVolumeChangeByTheirSteps()
+	{
+		Wav("speed.wav", 60);
+		Run(form => {
+			Open(form, "speed.wav");
+			Click(form, "speedup");
+			Assert.Equal("1100", Status("speed"));
+			Click(form, "speeddown");
+			Click(form, "speeddown");
+			Assert.Equal("900", Status("speed"));
+			Press(form, Keys.Up);
+			Assert.Equal(1000, Form1.volume);
+			Press(form, Keys.Down);
+			Click(form, "volumedown");
+			Assert.Equal(900, Form1.volume);
+		});
+	}
+
+	[Fact]
+	public void TheEndOfATrackPlaysTheNextOne()
+	{
+		Wav("end1.wav", 1); Wav("end2.wav", 60);
+		Run(form => {
+			Open(form, "end1.wav", "end2.wav");
+			Wait(1500);
+			Assert.Equal("end2.wav", form.Text);
+			Assert.Equal("playing", Status("mode"));
+		});
+	}
+
+	[Fact]
+	public void ThePositionSavedOnExitIsReusedOnceAtTheNextStart()
+	{
+		Wav("resume.wav", 120);
+		Run(form => {
+			Open(form, "resume.wav");
+			Press(form, Keys.Right | Keys.Control);
+		});
+		Run(form => {
+			Open(form, "resume.wav");
+			InRange(60000, 61000, Position);
+			Press(form, Keys.N);
+			InRange(0, 500, Position);
+		});
+	}
+}
