@@ -8,8 +8,6 @@ using static Player;
 
 public class PlaybackTests
 {
-	static void InRange(int low, int high, int actual) => Assert.InRange(actual, low, high);
-
 	[Fact]
 	public void OpenFileQueuesTheChosenFilesAndNextAndBackWrapAround()
 	{
@@ -56,7 +54,7 @@ public class PlaybackTests
 		Process editor = Process.Start("mono", "\"" + Path.Combine(program, "editor.exe") + "\" \"" + song + "\"");
 		try {
 			string window = Xdotool("search --sync --name ^cli.wav$").Trim();
-			Thread(1000);
+			System.Threading.Thread.Sleep(1000);
 			Xdotool("key --window " + window + " ctrl+q");
 			Assert.True(editor.WaitForExit(20000));
 		}
@@ -67,8 +65,6 @@ public class PlaybackTests
 		Assert.Equal(Folder + "\\cli.wav", saved["file name"].Value);
 		Assert.InRange(int.Parse(saved["position time"].Value), 500, 10000);
 	}
-
-	static void Thread(int ms) => System.Threading.Thread.Sleep(ms);
 
 	static string Xdotool(string arguments)
 	{
@@ -99,7 +95,7 @@ public class PlaybackTests
 			Click(form, "menuplay");
 			Assert.Equal("playing", Status("mode"));
 			Wait(300);
-			InRange(paused + 200, paused + 1000, Position);
+			Assert.InRange(Position, paused + 200, paused + 1000);
 		});
 	}
 
@@ -112,7 +108,7 @@ public class PlaybackTests
 			Press(form, Keys.Right);
 			Press(form, Keys.Right);
 			Click(form, "play0");
-			InRange(0, 500, Position);
+			Assert.InRange(Position, 0, 500);
 			Assert.Equal("playing", Status("mode"));
 		});
 	}
@@ -124,9 +120,9 @@ public class PlaybackTests
 		Run(form => {
 			Open(form, "minutes.wav");
 			Press(form, Keys.D1);
-			InRange(600000, 600500, Position);
+			Assert.InRange(Position, 600000, 600500);
 			Press(form, Keys.D9);
-			InRange(600000, 601000, Position);
+			Assert.InRange(Position, 600000, 601000);
 			Assert.Equal("playing", Status("mode"));
 		});
 	}
@@ -139,19 +135,19 @@ public class PlaybackTests
 			Open(form, "skips.wav");
 			int start = Position;
 			Press(form, Keys.Right | Keys.Shift);
-			InRange(start + 300000, start + 300500, Position);
+			Assert.InRange(Position, start + 300000, start + 300500);
 			Press(form, Keys.Right | Keys.Control);
-			InRange(start + 360000, start + 360500, Position);
+			Assert.InRange(Position, start + 360000, start + 360500);
 			Press(form, Keys.Right);
-			InRange(start + 365000, start + 365500, Position);
+			Assert.InRange(Position, start + 365000, start + 365500);
 			Press(form, Keys.Left | Keys.Shift);
-			InRange(start + 65000, start + 65500, Position);
+			Assert.InRange(Position, start + 65000, start + 65500);
 			Press(form, Keys.Left | Keys.Control);
-			InRange(start + 5000, start + 5500, Position);
+			Assert.InRange(Position, start + 5000, start + 5500);
 			Click(form, "back5s");
-			InRange(0, 500, Position);
+			Assert.InRange(Position, 0, 500);
 			Press(form, Keys.Left);
-			InRange(0, 500, Position);
+			Assert.InRange(Position, 0, 500);
 		});
 	}
 
@@ -196,9 +192,9 @@ public class PlaybackTests
 		});
 		Run(form => {
 			Open(form, "resume.wav");
-			InRange(60000, 61000, Position);
+			Assert.InRange(Position, 60000, 61000);
 			Press(form, Keys.N);
-			InRange(0, 500, Position);
+			Assert.InRange(Position, 0, 500);
 		});
 	}
 }
