@@ -287,7 +287,7 @@ namespace editor
 		/// </summary>
 		private void backNext()
 		{
-			if (filepath != "")
+			if (filepath != "" && comboBox1.Items.Count != 0)
 			{
 				timer.Stop();
 				nextItem();
@@ -385,11 +385,11 @@ namespace editor
 			if (statusMode == "stopped") {
 				cmd = "close " + aliasName;
 				mciSendString(cmd, null, 0, this.Handle);
-				// getextension overwrites cmd with the open command it built. A nonzero result
-				// from resending it ends here before play.
+				// getextension reopens the file. When that open failed, the alias is not open, the
+				// status query fails and this ends before play.
 				getextension();
 				timer.Start();
-				int check=mciSendString(cmd, null, 0, this.Handle);
+				int check=mciSendString("status " + aliasName + " mode", sb, sb.Capacity, IntPtr.Zero);
 				if (check != 0) return;
 				
 				cmd = "play " + aliasName + " notify";
@@ -410,7 +410,7 @@ namespace editor
 			// The extension selects the MCI device type. Any other extension opens nothing, so
 			// later commands on the alias fail.
 			string ext = System.IO.Path.GetExtension(playFile);
-			switch (ext)
+			switch (ext.ToLowerInvariant())
 			{
 				case ".mp3":
 					// The path is quoted so names containing spaces reach MCI as one argument.
@@ -555,7 +555,7 @@ namespace editor
 				// to seek.
 				mciSendString("status " + aliasName + " position", sb, sb.Capacity, IntPtr.Zero);
 				string resultPos = sb.ToString();
-				int position = Convert.ToInt32(resultPos);
+				int.TryParse(resultPos, out int position);
 				config.AppSettings.Settings["position time"].Value = position.ToString();
 				config.AppSettings.Settings["file name"].Value = playFile;
 
@@ -577,7 +577,7 @@ namespace editor
 				StringBuilder sb = new StringBuilder(128);
 				mciSendString("status " + aliasName + " position", sb, sb.Capacity, IntPtr.Zero);
 				string resultPos = sb.ToString();
-				int position2 = Convert.ToInt32(resultPos);
+				int.TryParse(resultPos, out int position2);
 				// Milliseconds are truncated to whole seconds. For example, 125400 ms becomes 125
 				// s, which displays as 00:02:05.
 				position2 = position2 / 1000;
@@ -587,7 +587,7 @@ namespace editor
 				StringBuilder sb2 = new StringBuilder(128);
 				mciSendString("status " + aliasName + " Length", sb2, sb2.Capacity, IntPtr.Zero);
 				string resultPos2 = sb2.ToString();
-				int taime = Convert.ToInt32(resultPos2);
+				int.TryParse(resultPos2, out int taime);
 				taime = taime / 1000;
 				TimeSpan time = new TimeSpan(0, 0, (int)taime);
 				nagasa = time.ToString();
@@ -737,11 +737,11 @@ namespace editor
 			if (filepath != "")
 			{
 				StringBuilder sb = new StringBuilder(128);
-				// The speed is read back from the device rather than from the field. One step of
-				// 100 changes playback by 10%, for example from 1000 to 1100.
+				// The speed is read back from the device rather than from the field, which serves only
+				// when nothing is open. One step of 100 changes playback by 10%, from 1000 to 1100.
 				mciSendString("status " + aliasName + " Speed", sb, sb.Capacity, IntPtr.Zero);
 				string resultPos = sb.ToString();
-				speed = Convert.ToInt32(resultPos);
+				speed = int.TryParse(resultPos, out int current) ? current : speed;
 				speed = speed + 100;
 				cmd = "Set " + aliasName + " Speed " + speed;
 				mciSendString(cmd, null, 0, IntPtr.Zero);
@@ -755,7 +755,7 @@ namespace editor
 				StringBuilder sb = new StringBuilder(128);
 				mciSendString("status " + aliasName + " Speed", sb, sb.Capacity, IntPtr.Zero);
 				string resultPos = sb.ToString();
-				speed = Convert.ToInt32(resultPos);
+				speed = int.TryParse(resultPos, out int current) ? current : speed;
 				speed = speed - 100;
 				cmd = "Set " + aliasName + " Speed " + speed;
 				mciSendString(cmd, null, 0, IntPtr.Zero);
@@ -799,11 +799,10 @@ namespace editor
 			if (filepath != "")
 			{
 				StringBuilder sb = new StringBuilder(128);
-				// Convert.ToInt32 throws on an empty reply, so this step expects the alias to be
-				// open.
+				// An empty reply, when nothing is open, counts as 0.
 				mciSendString("status " + aliasName + " position", sb, sb.Capacity, IntPtr.Zero);
 				string resultPos = sb.ToString();
-				int position = Convert.ToInt32(resultPos);
+				int.TryParse(resultPos, out int position);
 				position = position + 5000;
 
 				cmd = "seek " + aliasName + " to " + position;
@@ -825,7 +824,7 @@ namespace editor
 				StringBuilder sb = new StringBuilder(128);
 				mciSendString("status " + aliasName + " position", sb, sb.Capacity, IntPtr.Zero);
 				string resultPos = sb.ToString();
-				int n = Convert.ToInt32(resultPos);
+				int.TryParse(resultPos, out int n);
 				n = n - 5000;
 				// Clamped at 0 so a step back near the start seeks to the beginning.
 				if (n < 0) n = 0;
@@ -849,7 +848,7 @@ namespace editor
 				StringBuilder sb = new StringBuilder(128);
 				mciSendString("status " + aliasName + " position", sb, sb.Capacity, IntPtr.Zero);
 				string resultPos = sb.ToString();
-				int position = Convert.ToInt32(resultPos);
+				int.TryParse(resultPos, out int position);
 				position = position + 60000;
 
 				cmd = "seek " + aliasName + " to " + position;
@@ -871,7 +870,7 @@ namespace editor
 				StringBuilder sb = new StringBuilder(128);
 				mciSendString("status " + aliasName + " position", sb, sb.Capacity, IntPtr.Zero);
 				string resultPos = sb.ToString();
-				int n = Convert.ToInt32(resultPos);
+				int.TryParse(resultPos, out int n);
 				n = n - 60000;
 				if (n < 0) n = 0;
 
@@ -894,7 +893,7 @@ namespace editor
 				StringBuilder sb = new StringBuilder(128);
 				mciSendString("status " + aliasName + " position", sb, sb.Capacity, IntPtr.Zero);
 				string resultPos = sb.ToString();
-				int position = Convert.ToInt32(resultPos);
+				int.TryParse(resultPos, out int position);
 				position = position + 300000;
 
 				cmd = "seek " + aliasName + " to " + position;
@@ -916,7 +915,7 @@ namespace editor
 				StringBuilder sb = new StringBuilder(128);
 				mciSendString("status " + aliasName + " position", sb, sb.Capacity, IntPtr.Zero);
 				string resultPos = sb.ToString();
-				int n = Convert.ToInt32(resultPos);
+				int.TryParse(resultPos, out int n);
 				n = n - 300000;
 				if (n < 0) n = 0;
 

@@ -11,13 +11,14 @@ public class PlaybackTests
 	[Fact]
 	public void OpenFileQueuesTheChosenFilesAndNextAndBackWrapAround()
 	{
-		Wav("q1.wav", 60); Wav("q2.wav", 60); Wav("q3.wav", 60);
+		Wav("q1.wav", 60); Wav("q2.wav", 60); Wav("Q3.WAV", 60);
 		Run(form => {
-			Open(form, "q1.wav", "q2.wav", "q3.wav");
+			Open(form, "q1.wav", "q2.wav", "Q3.WAV");
 			Assert.Equal("q1.wav", form.Text);
 			Assert.Equal("playing", Status("mode"));
 			Press(form, Keys.B);
-			Assert.Equal("q3.wav", form.Text);
+			Assert.Equal("Q3.WAV", form.Text);
+			Assert.Equal("playing", Status("mode"));
 			Press(form, Keys.N);
 			Assert.Equal("q1.wav", form.Text);
 			Press(form, Keys.N);
@@ -32,16 +33,29 @@ public class PlaybackTests
 		// WAV data under .mp3 names: the stand-in reads the length from the data.
 		Wav("album/one.mp3", 60); Wav("album/disc/two.mp3", 60);
 		Run(form => {
-			OnDialog("DialogForm", d => {
-				((FolderBrowserDialog)Field(d, "owner")).SelectedPath = Path.Combine(Folder, "album");
-				Control<Button>(d, b => b.Text == "OK").PerformClick();
-			});
-			Click(form, "menuFolder");
+			OpenFolder(form, "album");
 			Assert.Equal("one.mp3", form.Text);
 			Press(form, Keys.N);
 			Assert.Equal(Path.Combine("disc", "two.mp3"), form.Text);
 			Assert.Equal("playing", Status("mode"));
 		});
+	}
+
+	[Fact]
+	public void AnEmptyFolderLeavesNothingToMoveToAndTheProgramStillCloses()
+	{
+		Directory.CreateDirectory(Path.Combine(Folder, "empty"));
+		Run(form => {
+			OpenFolder(form, "empty");
+			Press(form, Keys.N);
+			Press(form, Keys.B);
+			Press(form, Keys.Right);
+			Click(form, "speedup");
+			OnDialog("infoDialog", d => { });
+			Click(form, "menuinfo");
+			form.Close();
+		});
+		Assert.Equal("0", ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["position time"].Value);
 	}
 
 	[Fact]
@@ -78,7 +92,7 @@ public class PlaybackTests
 	}
 
 	[Fact]
-	public void PlayPausesAndResumesAndEscTellsTheMode()
+	public void PlayPausesResumesAndPlaysAgainOnceStoppedAndEscTellsTheMode()
 	{
 		Wav("pause.wav", 60);
 		string told = null;
@@ -96,6 +110,10 @@ public class PlaybackTests
 			Assert.Equal("playing", Status("mode"));
 			Wait(300);
 			Assert.InRange(Position, paused + 200, paused + 1000);
+			// A seek leaves the device stopped.
+			Send("seek MediaFile to 1000");
+			Press(form, Keys.Return);
+			Assert.Equal("playing", Status("mode"));
 		});
 	}
 

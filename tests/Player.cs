@@ -94,6 +94,16 @@ static class Player
 		Click(form, "menuopen");
 	}
 
+	/// <summary>File > open folder: chooses this folder of Folder in the folder dialog.</summary>
+	public static void OpenFolder(Form1 form, string name)
+	{
+		OnDialog("DialogForm", d => {
+			((FolderBrowserDialog)Field(d, "owner")).SelectedPath = Path.Combine(Folder, name);
+			Control<Button>(d, b => b.Text == "OK").PerformClick();
+		});
+		Click(form, "menuFolder");
+	}
+
 	/// <summary>Lets the window handle its messages, MCI's notifications among them.</summary>
 	public static void Wait(int ms)
 	{
@@ -111,6 +121,8 @@ static class Player
 		mciSendString("status MediaFile " + item, sb, sb.Capacity, IntPtr.Zero);
 		return sb.ToString();
 	}
+
+	public static void Send(string command) => mciSendString(command, null, 0, IntPtr.Zero);
 
 	public static int Position => int.Parse(Status("position"));
 
