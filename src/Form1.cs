@@ -737,8 +737,9 @@ namespace editor
 			if (filepath != "")
 			{
 				StringBuilder sb = new StringBuilder(128);
-				// The speed is read back from the device rather than from the field, which serves only
-				// when nothing is open. One step of 100 changes playback by 10%, from 1000 to 1100.
+				// The speed is read back from the device rather than from the field. One step of
+				// 100 changes playback by 10%, for example from 1000 to 1100. The field serves
+				// only when nothing is open and the reply is empty.
 				mciSendString("status " + aliasName + " Speed", sb, sb.Capacity, IntPtr.Zero);
 				string resultPos = sb.ToString();
 				speed = int.TryParse(resultPos, out int current) ? current : speed;
