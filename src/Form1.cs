@@ -24,7 +24,7 @@ namespace editor
 		private const int MCI_NOTIFY_FAILURE = 8;
 
 		public static string cmd;
-		public static string cmd2 = "ni";
+		public static string lastArgument = "ni";
 		/// <summary>
 		/// Range 0 to 1000, where 1000 is full volume. Kept here so play() can reapply it to each
 		/// newly opened file.
@@ -43,7 +43,7 @@ namespace editor
 		/// Saved playback position in milliseconds, as read back from "status position" when the
 		/// form closed.
 		/// </summary>
-		public static int pos2;
+		public static int savedPosition;
 
 		private System.Windows.Forms.PictureBox pictureBox1;
 		public static string flag;
@@ -94,7 +94,7 @@ namespace editor
 		/// must be closed before a different file is opened under it.
 		/// </summary>
 		private string aliasName = "MediaFile";
-		private string checkNo = "";
+		private string direction = "";
 		public static string position = "";
 		public static string nagasa = "";
 
@@ -112,7 +112,7 @@ namespace editor
 			//
 			InitializeComponent();
 
-			timer.Tick += new EventHandler(Test_Tick);
+			timer.Tick += new EventHandler(timer_Tick);
 			timer.Stop();
 			
 			// This box hosts video output, because getextension points the mp4 device window at
@@ -138,7 +138,7 @@ namespace editor
 			// non-numeric text.
 			posname= ConfigurationManager.AppSettings["file name"];
 			string pos = ConfigurationManager.AppSettings["position time"];
-			pos2 = Convert.ToInt32(pos);
+			savedPosition = Convert.ToInt32(pos);
 
 
 			// If neither value matches, the menus keep the texts set in InitializeComponent.
@@ -159,19 +159,19 @@ namespace editor
 			if (comboBox1.Items.Count != 0)
 				comboBox1.SelectedIndex = 0;
 			string[] cmds = System.Environment.GetCommandLineArgs();
-			// This leaves cmd2 holding the last argument. When no file was passed, that is the exe
-			// path itself and nothing is opened.
+			// When no file was passed, the last argument is the exe path itself and nothing is
+			// opened.
 			foreach (string cmd in cmds)
-				cmd2 = cmd;
+				lastArgument = cmd;
 			string cmdExe = System.Environment.GetCommandLineArgs()[0];
-			if (cmd2 != cmdExe)
+			if (lastArgument != cmdExe)
 			{
-				if (cmd2.Length > 7)
+				if (lastArgument.Length > 7)
 				{
 					// The file name is split off at the platform's own separators.
-					filename = Path.GetFileName(cmd2);
+					filename = Path.GetFileName(lastArgument);
 					stopPlaying();
-					filepath = Path.GetDirectoryName(cmd2);
+					filepath = Path.GetDirectoryName(lastArgument);
 					comboBox1.Items.Clear();
 					comboBox1.Items.Add(filename);
 					if (comboBox1.Items.Count != 0)
@@ -181,7 +181,7 @@ namespace editor
 					play();
 				}
 			}
-			cmd2 = "";
+			lastArgument = "";
 		}
 
 		protected override void WndProc(ref Message m) {
@@ -193,7 +193,7 @@ namespace editor
 				// a track.
 				switch ((int)m.WParam) {
 					case MCI_NOTIFY_SUCCESS:
-						checkNo = "next";
+						direction = "next";
 						backNext();
 						break;
 					case MCI_NOTIFY_SUPERSEDED:
@@ -238,13 +238,13 @@ namespace editor
 
 			if (e.KeyCode == Keys.B)
 			{
-				checkNo="no";
+				direction="no";
 				backNext();
 			}
 
 			if (e.KeyCode == Keys.N)
 			{
-				checkNo="next";
+				direction="next";
 				backNext();
 			}
 
@@ -365,7 +365,7 @@ namespace editor
 				// start from the beginning.
 				if (posname == playFile)
 				{
-					cmd = "seek " + aliasName + " to " + pos2;
+					cmd = "seek " + aliasName + " to " + savedPosition;
 					mciSendString(cmd, null, 0, this.Handle);
 					posname = "finishing";
 					cmd = "play " + aliasName + " notify";
@@ -444,12 +444,12 @@ namespace editor
 				comboBox1.SelectedIndex = 0;
 				// With a single item, n-2 is -1, which clears the selection. The check below then
 				// restores index 0.
-				if (checkNo!="next") comboBox1.SelectedIndex = n-2;				
+				if (direction!="next") comboBox1.SelectedIndex = n-2;				
 			}
 
 			else
 			{
-				if (checkNo == "next")
+				if (direction == "next")
 				{
 					comboBox1.SelectedIndex++;
 				}
@@ -472,10 +472,10 @@ namespace editor
 			this.Text = filename;
 		}
 
-		private void Test_Tick(object sender, EventArgs e) {
+		private void timer_Tick(object sender, EventArgs e) {
 			// While the timer runs, each tick resets the direction to "next". A "back" set by the
 			// B key therefore lasts only until the next tick.
-			checkNo = "next";
+			direction = "next";
 		}
 		//再生中止
 		private void stopPlaying() {
@@ -512,8 +512,8 @@ namespace editor
 
 					foreach (string selectedFile in openFile.FileNames)
 					{
-						string nn2 = Path.GetFileName(selectedFile);
-						comboBox1.Items.Add(nn2);
+						string selectedName = Path.GetFileName(selectedFile);
+						comboBox1.Items.Add(selectedName);
 					}
 
 					if (comboBox1.Items.Count != 0)
@@ -586,10 +586,10 @@ namespace editor
 
 				StringBuilder sb2 = new StringBuilder(128);
 				mciSendString("status " + aliasName + " Length", sb2, sb2.Capacity, IntPtr.Zero);
-				string resultPos2 = sb2.ToString();
-				int.TryParse(resultPos2, out int taime);
-				taime = taime / 1000;
-				TimeSpan time = new TimeSpan(0, 0, (int)taime);
+				string resultLength = sb2.ToString();
+				int.TryParse(resultLength, out int length);
+				length = length / 1000;
+				TimeSpan time = new TimeSpan(0, 0, (int)length);
 				nagasa = time.ToString();
 			}
 			// The dialog is shown even when no file is open. In that case position and nagasa keep
@@ -741,8 +741,8 @@ namespace editor
 				// 100 changes playback by 10%, for example from 1000 to 1100. The field serves
 				// only when nothing is open and the reply is empty.
 				mciSendString("status " + aliasName + " Speed", sb, sb.Capacity, IntPtr.Zero);
-				string resultPos = sb.ToString();
-				speed = int.TryParse(resultPos, out int current) ? current : speed;
+				string resultSpeed = sb.ToString();
+				speed = int.TryParse(resultSpeed, out int current) ? current : speed;
 				speed = speed + 100;
 				cmd = "Set " + aliasName + " Speed " + speed;
 				mciSendString(cmd, null, 0, IntPtr.Zero);
@@ -755,8 +755,8 @@ namespace editor
 			{
 				StringBuilder sb = new StringBuilder(128);
 				mciSendString("status " + aliasName + " Speed", sb, sb.Capacity, IntPtr.Zero);
-				string resultPos = sb.ToString();
-				speed = int.TryParse(resultPos, out int current) ? current : speed;
+				string resultSpeed = sb.ToString();
+				speed = int.TryParse(resultSpeed, out int current) ? current : speed;
 				speed = speed - 100;
 				cmd = "Set " + aliasName + " Speed " + speed;
 				mciSendString(cmd, null, 0, IntPtr.Zero);
