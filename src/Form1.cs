@@ -163,7 +163,7 @@ namespace editor
 			// opened.
 			foreach (string cmd in cmds)
 				lastArgument = cmd;
-			string cmdExe = System.Environment.GetCommandLineArgs()[0];
+			string cmdExe = cmds[0];
 			if (lastArgument != cmdExe)
 			{
 				if (lastArgument.Length > 7)
@@ -520,8 +520,7 @@ namespace editor
 						comboBox1.SelectedIndex = 0;
 
 					filename = comboBox1.SelectedItem.ToString();
-					string playFileName = openFile.FileName;
-					filepath = Path.GetDirectoryName(playFileName);
+					filepath = Path.GetDirectoryName(openFile.FileName);
 					this.Text = filename;
 
 					playFile = filepath + "\\" + filename;
@@ -581,7 +580,7 @@ namespace editor
 				// Milliseconds are truncated to whole seconds. For example, 125400 ms becomes 125
 				// s, which displays as 00:02:05.
 				position2 = position2 / 1000;
-				TimeSpan time2 = new TimeSpan(0, 0, (int)position2);
+				TimeSpan time2 = new TimeSpan(0, 0, position2);
 				position = time2.ToString();
 
 				StringBuilder sb2 = new StringBuilder(128);
@@ -589,7 +588,7 @@ namespace editor
 				string resultLength = sb2.ToString();
 				int.TryParse(resultLength, out int length);
 				length = length / 1000;
-				TimeSpan time = new TimeSpan(0, 0, (int)length);
+				TimeSpan time = new TimeSpan(0, 0, length);
 				nagasa = time.ToString();
 			}
 			// The dialog is shown even when no file is open. In that case position and nagasa keep
@@ -1074,12 +1073,12 @@ namespace editor
 			//
 			this.comboBox1 = new System.Windows.Forms.ComboBox();
 			this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.comboBox1.Font = new System.Drawing.Font("Calibri", Convert.ToSingle(12), System.Drawing.FontStyle.Bold);
+			this.comboBox1.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold);
 			this.comboBox1.FormattingEnabled = true;
 			this.comboBox1.Location = new System.Drawing.Point(0,0);
 			this.comboBox1.Name = "comboBox1";
 			this.comboBox1.Anchor = ((AnchorStyles.Top | AnchorStyles.Bottom| AnchorStyles.Left | AnchorStyles.Right));
-			this.comboBox1.Size = new System.Drawing.Size(400 + 240, 400 + 80);
+			this.comboBox1.Size = new System.Drawing.Size(640, 480);
 			this.comboBox1.TabIndex = 0;
 			this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);			
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
@@ -1410,7 +1409,7 @@ namespace editor
 			// Form1
 			//
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(400+240, 480);
+			this.ClientSize = new System.Drawing.Size(640, 480);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.comboBox1);
 			this.Controls.Add(this.menuStrip1);
