@@ -71,6 +71,7 @@ public class PlaybackTests
 			System.Threading.Thread.Sleep(1000);
 			Xdotool("key --window " + window + " ctrl+q");
 			Assert.True(editor.WaitForExit(20000));
+			Assert.Equal(0, editor.ExitCode);
 		}
 		finally {
 			if (!editor.HasExited) editor.Kill();
